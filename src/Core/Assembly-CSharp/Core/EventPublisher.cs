@@ -1,0 +1,23 @@
+using System;
+using JetBrains.Annotations;
+
+namespace Selvovan.Standoff.Core;
+
+[Il2CppDummyDll.TokenAttribute(Token = "0x2000006")]
+public class EventPublisher
+{
+    [Il2CppDummyDll.TokenAttribute(Token = "0x600000E")]
+    public static void Publish<T>([NotNull] T @event) where T : BaseEvent
+    {
+    }
+
+    [Il2CppDummyDll.TokenAttribute(Token = "0x600000F")]
+    public static void Subscribe<T>([NotNull] Action<T> handler) where T : BaseEvent
+    {
+    }
+
+    [Il2CppDummyDll.TokenAttribute(Token = "0x6000010")]
+    public static void Unsubscribe<T>([NotNull] Action<T> handler) where T : BaseEvent
+    {
+    }
+}
