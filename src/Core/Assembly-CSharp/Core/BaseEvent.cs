@@ -1,0 +1,5 @@
+namespace Selvovan.Standoff.Core;
+
+public abstract class BaseEvent
+{
+}
