@@ -26,26 +26,43 @@ public class MessageBus : IMessageBus
         [Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x0")]
         private bool invokeProcess;
 
+        public HandlerInfo(Action<Exception> onCatchException)
+        {
+            _onCatchException = onCatchException;
+            actions = new List<Action<T>>();
+            removed = new List<Action<T>>();
+        }
+
         [Il2CppDummyDll.TokenAttribute(Token = "0x6000022")]
         public void Invoke(object value)
         {
+            Invoke((T)value);
         }
 
         [Il2CppDummyDll.TokenAttribute(Token = "0x6000023")]
         public void Add(Action<T> action)
         {
+            actions.Add(action);
         }
 
         [Il2CppDummyDll.TokenAttribute(Token = "0x6000024")]
         public void Remove(Action<T> action)
         {
+            if (invokeProcess)
+            {
+                removed.Add(action);
+            }
+            else
+            {
+                actions.Remove(action);
+            }
         }
 
         [Il2CppDummyDll.TokenAttribute(Token = "0x6000025")]
         public bool HasActions()
         {
             bool result;
-            result = default(bool);
+            result = actions.Count > 0;
             return result;
         }
 
@@ -53,13 +70,35 @@ public class MessageBus : IMessageBus
         public bool HasAction(Action<T> action)
         {
             bool result;
-            result = default(bool);
+            result = actions.Contains(action);
             return result;
         }
 
         [Il2CppDummyDll.TokenAttribute(Token = "0x6000027")]
         private void Invoke(T value)
         {
+            invokeProcess = true;
+            foreach (var action in actions.ToArray())
+            {
+                if (removed.Contains(action))
+                {
+                    continue;
+                }
+                try
+                {
+                    action(value);
+                }
+                catch (Exception exception)
+                {
+                    _onCatchException(exception);
+                }
+            }
+            invokeProcess = false;
+            foreach (var action in removed)
+            {
+                actions.Remove(action);
+            }
+            removed.Clear();
         }
     }
 
@@ -82,18 +121,53 @@ public class MessageBus : IMessageBus
     [Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x10")]
     private readonly Dictionary<Type, IHandlerInfo> handlers;
 
+    public MessageBus(Action<Exception> onCatchUnhandledException, bool throwIfReSubscription)
+    {
+        _onCatchUnhandledException = onCatchUnhandledException;
+        _throwIfReSubscription = throwIfReSubscription;
+        handlers = new Dictionary<Type, IHandlerInfo>();
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x600001D")]
     public void Subscribe<T>(Action<T> handler)
     {
+        if (!handlers.TryGetValue(typeof(T), out var info))
+        {
+            info = new HandlerInfo<T>(_onCatchUnhandledException);
+            handlers.Add(typeof(T), info);
+        }
+        var handlerInfo = (HandlerInfo<T>)info;
+        if (handlerInfo.HasAction(handler))
+        {
+            if (_throwIfReSubscription)
+            {
+                throw new InvalidOperationException($"The handler is already subscribed to {typeof(T)}.");
+            }
+            return;
+        }
+        handlerInfo.Add(handler);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x600001E")]
     public void Unsubscribe<T>(Action<T> handler)
     {
+        if (handlers.TryGetValue(typeof(T), out var info))
+        {
+            var handlerInfo = (HandlerInfo<T>)info;
+            handlerInfo.Remove(handler);
+            if (!handlerInfo.HasActions())
+            {
+                handlers.Remove(typeof(T));
+            }
+        }
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x600001F")]
     public void Publish<T>(T message)
     {
+        if (handlers.TryGetValue(typeof(T), out var info))
+        {
+            info.Invoke(message);
+        }
     }
 }
