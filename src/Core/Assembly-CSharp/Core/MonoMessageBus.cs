@@ -15,6 +15,11 @@ public class MonoMessageBus : MonoBehaviour, IMessageBus
     [Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x0")]
     private static MonoMessageBus _instance;
 
+    public MonoMessageBus()
+    {
+        _messageBus = new MessageBus(Debug.LogException, false);
+    }
+
     [Il2CppDummyDll.TokenAttribute(Token = "0x17000001")]
     public static MonoMessageBus Instance
     {
@@ -22,7 +27,11 @@ public class MonoMessageBus : MonoBehaviour, IMessageBus
         [Il2CppDummyDll.AddressAttribute(RVA = "0xF9A62C", Offset = "0xF9A62C", VA = "0xF9A62C")]
         get
         {
-            return null;
+            if (_instance == null)
+            {
+                new GameObject("MonoMessageBus").AddComponent<MonoMessageBus>();
+            }
+            return _instance;
         }
     }
 
@@ -30,20 +39,24 @@ public class MonoMessageBus : MonoBehaviour, IMessageBus
     [Il2CppDummyDll.AddressAttribute(RVA = "0xF9A798", Offset = "0xF9A798", VA = "0xF9A798")]
     private void Awake()
     {
+        _instance = this;
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x600002D")]
     public void Publish<T>(T message)
     {
+        _messageBus.Publish(message);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x600002E")]
     public void Subscribe<T>(Action<T> handler)
     {
+        _messageBus.Subscribe(handler);
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x600002F")]
     public void Unsubscribe<T>(Action<T> handler)
     {
+        _messageBus.Unsubscribe(handler);
     }
 }
