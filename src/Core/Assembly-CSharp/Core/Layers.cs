@@ -145,7 +145,7 @@ public class Layers
     public static int GetBulletOrDefaultLayerMask()
     {
         int result;
-        result = default(int);
+        result = UseBulletLayer ? BulletLayerMask : DefaultLayerMask;
         return result;
     }
 
@@ -154,7 +154,7 @@ public class Layers
     public static int GetDynamicOcclusionOrDefaultMask()
     {
         int result;
-        result = default(int);
+        result = UseDynamicOcclusionLayer ? DynamicOcclusionMask : DefaultLayerMask;
         return result;
     }
 
@@ -162,21 +162,21 @@ public class Layers
     [Il2CppDummyDll.AddressAttribute(RVA = "0xF9A284", Offset = "0xF9A284", VA = "0xF9A284")]
     public static string GetBulletOrDefaultLayerName()
     {
-        return null;
+        return UseBulletLayer ? BulletLayerName : DefaultLayerName;
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000018")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0xF9A32C", Offset = "0xF9A32C", VA = "0xF9A32C")]
     public static string GetDynamicOcclusionOrDefaultLayerName()
     {
-        return null;
+        return UseDynamicOcclusionLayer ? DynamicOcclusionLayerName : DefaultLayerName;
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000019")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0xF9A3D4", Offset = "0xF9A3D4", VA = "0xF9A3D4")]
     public static string GetVisibilityObstructorOrDynamicOcclusionLayerName()
     {
-        return null;
+        return UseDynamicOcclusionLayerAsVisibilityObstructorLayer ? DynamicOcclusionLayerName : VisibilityObstructorLayerName;
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x600001B")]
