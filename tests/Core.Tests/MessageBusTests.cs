@@ -18,11 +18,11 @@ public class MessageBusTests
         bus.Subscribe<string>(value => calls.Add($"string {value}"));
 
         bus.Publish(1);
-        bus.Publish(2.5);
+        bus.Publish("a");
         bus.Unsubscribe(onInt);
         bus.Publish(3);
 
-        Assert.Equal(new[] { "int 1" }, calls);
+        Assert.Equal(new[] { "int 1", "string a" }, calls);
     }
 
     [Fact]
