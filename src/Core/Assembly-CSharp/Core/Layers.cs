@@ -144,18 +144,14 @@ public class Layers
     [Il2CppDummyDll.AddressAttribute(RVA = "0xF9A1A4", Offset = "0xF9A1A4", VA = "0xF9A1A4")]
     public static int GetBulletOrDefaultLayerMask()
     {
-        int result;
-        result = UseBulletLayer ? BulletLayerMask : DefaultLayerMask;
-        return result;
+        return UseBulletLayer ? BulletLayerMask : DefaultLayerMask;
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000016")]
     [Il2CppDummyDll.AddressAttribute(RVA = "0xF9A214", Offset = "0xF9A214", VA = "0xF9A214")]
     public static int GetDynamicOcclusionOrDefaultMask()
     {
-        int result;
-        result = UseDynamicOcclusionLayer ? DynamicOcclusionMask : DefaultLayerMask;
-        return result;
+        return UseDynamicOcclusionLayer ? DynamicOcclusionMask : DefaultLayerMask;
     }
 
     [Il2CppDummyDll.TokenAttribute(Token = "0x6000017")]

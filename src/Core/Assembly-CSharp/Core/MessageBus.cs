@@ -61,17 +61,13 @@ public class MessageBus : IMessageBus
         [Il2CppDummyDll.TokenAttribute(Token = "0x6000025")]
         public bool HasActions()
         {
-            bool result;
-            result = actions.Count > 0;
-            return result;
+            return actions.Count > 0;
         }
 
         [Il2CppDummyDll.TokenAttribute(Token = "0x6000026")]
         public bool HasAction(Action<T> action)
         {
-            bool result;
-            result = actions.Contains(action);
-            return result;
+            return actions.Contains(action);
         }
 
         [Il2CppDummyDll.TokenAttribute(Token = "0x6000027")]
